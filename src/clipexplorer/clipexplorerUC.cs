@@ -709,6 +709,48 @@ namespace clipexplorer
         {
         }
 
+        /// <summary>
+        /// Each new document gets the gesture and context menu handlers, moved over from the
+        /// previous one, and the page's mouse wheel. The engine under Mono has no mshtml document,
+        /// and DomDocument throws NotSupportedException there.
+        /// </summary>
+        private void wb_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            HtmlDocument doc = wb.Document;
+            if (doc != null && doc != prevDocument)
+            {
+                if (prevDocument != null)
+                {
+                    prevDocument.MouseDown -= doc_MouseDown;
+                    prevDocument.MouseUp -= doc_MouseUp;
+                    prevDocument.ContextMenuShowing -= doc_ContextMenuShowing;
+                }
+                doc.MouseDown += doc_MouseDown;
+                doc.MouseUp += doc_MouseUp;
+                doc.ContextMenuShowing += doc_ContextMenuShowing;
+                try
+                {
+                    HTMLDocumentEvents2_Event docEvents = doc.DomDocument as HTMLDocumentEvents2_Event;
+                    if (docEvents != null)
+                    {
+                        docEvents.onmousewheel += docEvents_onmousewheel;
+                    }
+                }
+                catch (NotSupportedException)
+                {
+                }
+                prevDocument = doc;
+            }
+
+            ui_update();
+
+            if (PostFocusWnd != null)
+            {
+                PostFocusWnd = null;
+                FocusToWord();
+            }
+        }
+
         private void bnBack_Click(object sender, EventArgs e)
         {
             wb.GoBack();
