@@ -114,7 +114,7 @@ namespace utl {
                 // is only complete once a non-modifier key arrives.
                 set {
                     key = value;
-                    if( key == Keys.Alt ||  key == Keys.ControlKey ||  key == Keys.ShiftKey){
+                    if( key == Keys.Menu ||  key == Keys.ControlKey ||  key == Keys.ShiftKey){
                         key = Keys.None;
                     }
                 }
