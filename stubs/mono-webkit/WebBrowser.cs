@@ -84,7 +84,6 @@ namespace Mono.WebKit
         public INavigation Navigation => this;
         public IDocument Document => document;
         public IWindow Window => window;
-        public bool Initialized => control != null;
 
         // Windows Forms calls these as the control is shown, resized, focused and disposed;
         // with nothing drawn there is nothing to do.
@@ -100,6 +99,7 @@ namespace Mono.WebKit
         public void Render(string html) => throw new NotImplementedException();
         public void Render(string html, string uri, string contentType) => throw new NotImplementedException();
         public bool Offline { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
+        public bool Initialized => throw new NotImplementedException();
 
         public event AlertEventHandler Alert;
         public event ContextMenuEventHandler ContextMenuShown;
@@ -129,15 +129,15 @@ namespace Mono.WebKit
             history.Add(uri.AbsoluteUri);
             GoToEntry(history.Count - 1);
         }
-        public void Go(string url, LoadFlags flags) => Go(url);
         public bool Back() => GoToEntry(current - 1);
         public bool Forward() => GoToEntry(current + 1);
         public bool CanGoBack => current > 0;
         public bool CanGoForward => current < history.Count - 1;
         public int HistoryCount => history.Count;
-        public void Reload() => GoToEntry(current);
         public void Reload(ReloadOption option) => GoToEntry(current);
         public void Stop() { }
+        public void Go(string url, LoadFlags flags) => throw new NotImplementedException();
+        public void Reload() => throw new NotImplementedException();
         public void Go(int index) => throw new NotImplementedException();
         public void Go(int index, bool relative) => throw new NotImplementedException();
         public void Home() => throw new NotImplementedException();
