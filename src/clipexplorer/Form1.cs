@@ -78,6 +78,8 @@ namespace clipexplorer
                 this.do_hide();
                 e.Cancel = true;
             }
+            else // the tray icon goes too: a visible one left for the finalizer outlives the display
+                this.SysTray.Visible = false;
         }
 
         private void uc_Exit(object sender, EventArgs e)

@@ -421,6 +421,7 @@ namespace clipexplorer.Tests
                 e = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
                 Ui.Call(f, "Form1_FormClosing", f, e);
                 Assert.False(e.Cancel);
+                Assert.False(Ui.Get<NotifyIcon>(f, "SysTray").Visible);
             }
         }
 
