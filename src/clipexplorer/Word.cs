@@ -160,7 +160,7 @@ namespace clipexplorer
 		string sort_button;
 		private int cmp_button(Word a, Word b)
 		{
-			if (a.btn != b.btn)
+			if (a.btn != b.btn && (a.btn == sort_button || b.btn == sort_button))
 				return a.btn == sort_button ? - 1 : 1;
 			return cmp(a, b);
 		}

@@ -89,6 +89,9 @@ namespace clipexplorer.Tests
         public void Words_SortPutsTheSiteFirstThenByCount()
         {
             Words w = new Words();
+            w.Add("e", "G", true);
+            w.Add("e", "G", true);
+            w.Add("e", "G", true);
             w.Add("b", "EN", true);
             w.Add("a", "DE", true);
             w.Add("c", "DE", true);
@@ -96,7 +99,7 @@ namespace clipexplorer.Tests
             w.Add("d", "EN", true);
             w.Add("d", "EN", true);
             w.Sort("DE");
-            Assert.Equal(new[] { "c", "a", "d", "b" }, new[] { w[0].Text, w[1].Text, w[2].Text, w[3].Text });
+            Assert.Equal(new[] { "c", "a", "e", "d", "b" }, new[] { w[0].Text, w[1].Text, w[2].Text, w[3].Text, w[4].Text });
         }
 
         [Fact]
