@@ -354,7 +354,8 @@ namespace clipexplorer
 
             if (URL.IsUrl( s ))
             {
-                string url = Uri.EscapeUriString(s);
+                // AbsoluteUri escapes what needs it and keeps escapes the address already has.
+                string url = new Uri(s).AbsoluteUri;
                 wb_Navigate( url );
 
                 words.Add(s, "", makeFirst);
@@ -365,10 +366,10 @@ namespace clipexplorer
 
             string urlTmpl = btn.url;
 
-            string url2 = urlTmpl.Replace("%clip%", s);
-            // Escaping runs after substitution so the typed text is escaped together with the
-            // template.
-            url2 = Uri.EscapeUriString(url2);
+            // The template is escaped as an address and the typed text as data, so '&', '#' or '?'
+            // in the text stay part of it.
+            string url2 = Uri.EscapeUriString(urlTmpl);
+            url2 = url2.Replace(Uri.EscapeUriString("%clip%"), Uri.EscapeDataString(s));
             wb_Navigate(url2);
 
             tbWord.Text = s;
