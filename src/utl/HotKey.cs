@@ -212,8 +212,13 @@ namespace utl {
             mHotKeyIDList.Add(HotKeyID, ID);
             // Add the hot key to the list maintained by the class
             mHotKeyList.Add(ID, new HotKeyObject(key.Key, key.mod, HotKeyID));
-            // Register the hot key
-            RegisterHotKey(mForm.Handle, ID, (int)mHotKeyList[ID].Modifier, (int)mHotKeyList[ID].HotKey);
+            // Register the hot key; a refused one is taken back out of the lists and thrown, with
+            // the error read before RemoveHotKey's own native calls replace it.
+            if (RegisterHotKey(mForm.Handle, ID, (int)mHotKeyList[ID].Modifier, (int)mHotKeyList[ID].HotKey) == 0) {
+                System.ComponentModel.Win32Exception error = new System.ComponentModel.Win32Exception();
+                RemoveHotKey(HotKeyID);
+                throw error;
+            }
         }
 
         public void RemoveHotKey(string HotKeyID)

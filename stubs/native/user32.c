@@ -5,8 +5,11 @@
  * WM_HOTKEY is ever sent from here.
  */
 #include <stddef.h>
+#include <errno.h>
 
 #define MAX_HOTKEYS 256
+/* What Windows leaves for GetLastError on a taken combination; Mono reads it from errno. */
+#define ERROR_HOTKEY_ALREADY_REGISTERED 1409
 
 struct hotkey {
 	void *hwnd;
@@ -32,6 +35,7 @@ int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, unsigned int vk)
 {
 	int i;
 	struct hotkey *slot = NULL;
+	errno = ERROR_HOTKEY_ALREADY_REGISTERED;
 	if (find(hwnd, id) != NULL)
 		return 0;
 	for (i = 0; i < MAX_HOTKEYS; i++) {

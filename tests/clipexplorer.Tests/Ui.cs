@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -74,7 +76,25 @@ namespace clipexplorer.Tests
             Form1 f = new Form1();
             f.Show();
             Application.DoEvents();
+            FreeHotKeysOnDestroy(f);
             return f;
+        }
+
+        [DllImport("user32")]
+        static extern int UnregisterHotKey(IntPtr hwnd, int id);
+
+        /// <summary>
+        /// Windows frees a window's hotkeys when the window is destroyed; the stand-in cannot see
+        /// that, so the window's own registrations would refuse the next test's.
+        /// </summary>
+        internal static void FreeHotKeysOnDestroy(Form1 f)
+        {
+            IntPtr hwnd = f.Handle;
+            Dictionary<string, short> ids = Get<Dictionary<string, short>>(Get<utl.HotKey>(f, "hotKey"), "mHotKeyIDList");
+            f.HandleDestroyed += (s, e) =>
+            {
+                foreach (short id in ids.Values) UnregisterHotKey(hwnd, id);
+            };
         }
 
         internal static clipexplorerUC Uc(Form1 f)
