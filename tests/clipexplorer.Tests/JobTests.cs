@@ -33,6 +33,7 @@ namespace clipexplorer.Tests
             Thread.Sleep(500);
             form.Invoke(new MethodInvoker(() =>
             {
+                Ui.FreeHotKeysOnDestroy(form);
                 clipexplorerUC uc = Ui.Uc(form);
                 history = uc.History;
                 foreach (ToolStripItem it in Ui.Get<ToolStrip>(uc, "toolStrip1").Items)
@@ -64,9 +65,13 @@ namespace clipexplorer.Tests
                 Assert.Equal(2, words[0].N);
                 Assert.Equal("DE", words[0].btn);
 
-                tb.Text = "http://127.0.0.1:8/a b";
+                tb.Text = "a&b#c?d";
                 Ui.Key(uc, "tbWord_KeyDown", Keys.Return);
-                Ui.Pump(() => wb.Url.AbsoluteUri == "http://127.0.0.1:8/a%20b");
+                Ui.Pump(() => wb.Url.AbsoluteUri == "https://translate.yandex.ru/?text=a%26b%23c%3Fd&lang=de-ru");
+
+                tb.Text = "http://127.0.0.1:8/a b%26c";
+                Ui.Key(uc, "tbWord_KeyDown", Keys.Return);
+                Ui.Pump(() => wb.Url.AbsoluteUri == "http://127.0.0.1:8/a%20b%26c");
                 Assert.Equal("", words[0].btn);
 
                 // Shown by the hotkey from hidden: the second Escape hides it again.
@@ -373,6 +378,18 @@ namespace clipexplorer.Tests
                 Assert.Equal("Control + G", navi);
                 Assert.Equal("70,6", Settings.Default.ActivateHotKey);
                 Assert.Equal(2, registered.Count);
+
+                // The same combination twice: the second is refused, shown, and not kept.
+                string box = null;
+                Ui.OnModal(m => m is SettingsForm, m =>
+                {
+                    Ui.Key(m, "tbNavi_KeyDown", Keys.Control | Keys.Shift | Keys.F);
+                    Ui.OnModal(b => b.GetType().Name == "MessageBoxForm", b => { box = b.Text; b.Close(); });
+                    m.Close();
+                });
+                Ui.Call(Ui.Uc(f), "bnSettings_Click", null, EventArgs.Empty);
+                Assert.Equal(Resources.Lang.MessageBoxCaption, box);
+                Assert.Equal(new[] { "Activate" }, registered.Keys);
             }
         }
 
