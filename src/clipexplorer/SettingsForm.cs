@@ -170,6 +170,7 @@ namespace clipexplorer
 					it.SubItems[1].Text = siteForm.url;
 					result = true;
 				}
+				siteForm.Dispose();
 			}
 			return result;
 		}

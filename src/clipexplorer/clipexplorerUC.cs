@@ -643,6 +643,7 @@ namespace clipexplorer
 
                 SettingsForm f = new SettingsForm();
                 f.ShowDialog();
+                f.Dispose();
 
                 // Settings are saved and buttons rebuilt even if the dialog was cancelled.
                 Properties.Settings.Default.Save();

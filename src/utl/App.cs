@@ -70,6 +70,7 @@ namespace utl
 			// Starts the same executable with args and does not wait for it.
 			myproc.StartInfo = new ProcessStartInfo(Application.ExecutablePath, args);
 			myproc.Start();
+			myproc.Dispose();
 		}
 		//----------------------------------------------------------------------
 		// Call ShellExecute for a text.
