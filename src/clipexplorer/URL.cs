@@ -44,9 +44,9 @@ namespace clipexplorer
 				char k = s[i];
 				// выявить понятные, очень простой алгоритм
 				bool m = Char.IsSurrogate(k);
-				// Code points from 0x410 to 0x451 are looked up only in ruAr. The second table is
-				// tried for the rest, and what it does not list is copied unchanged.
-				if ((k >= 0x410 && k <= 0x451)){
+				// Code points from 0x410 to 0x451, and 0x401, are looked up only in ruAr. The second
+				// table is tried for the rest, and what it does not list is copied unchanged.
+				if ((k >= 0x410 && k <= 0x451) || k == 0x401){
 					String st = getUrlChar((char)k, ruAr, sRuAlphabet);
 					sU += st;
 					continue;
