@@ -88,7 +88,8 @@ namespace SArchive
 		}
 		internal void write(double Value, double Default)
 		{
-			if (Value != Default) sb.Append(Value.ToString());
+			// G17 is the form that double.Parse reads back to the same value.
+			if (Value != Default) sb.Append(Value.ToString("G17"));
 			sb.Append(stg.common_sep);
 		}
 		// For string
