@@ -71,7 +71,10 @@ namespace System {
             StringBuilder receivingBuffer,
             int bufferSize,
             uint flags);
-        [DllImport("kernel32.dll")]
-        internal static extern uint GetLastError();
+        /// <summary>
+        /// The error the runtime kept from the last import declared with SetLastError; a direct
+        /// import of GetLastError may see it already overwritten by the runtime's own calls.
+        /// </summary>
+        internal static uint GetLastError() { return (uint)Marshal.GetLastWin32Error(); }
     }
 }
