@@ -34,19 +34,19 @@ namespace utl
 				// situations.
 			}
 			// Check is appMutex exist (one instance) in system.
-			bool IsSingleInstance = false;;
+			bool mutexExists = false;
 			try {
-				// OpenExisting throws when no mutex of that name exists; then IsSingleInstance
-				// stays false, a new mutex is created below and true is returned.
+				// OpenExisting throws when no mutex of that name exists; then mutexExists stays
+				// false, a new mutex is created below and true is returned.
 				appMutex = Mutex.OpenExisting(appUniqueName);
-				IsSingleInstance = true;
+				mutexExists = true;
 			} catch (Exception) {
-				// IsSingleInstance will still false.
+				// mutexExists will still false.
 			}
 			//If not, create it.
 			if (appMutex == null)
 				appMutex = new Mutex(false, appUniqueName);
-			return !IsSingleInstance;
+			return !mutexExists;
 		}
 		//----------------------------------------------------------------------
 		// Returns false when there are runned application instances already.
