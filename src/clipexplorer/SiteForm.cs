@@ -29,16 +29,16 @@ namespace clipexplorer
 		/// </summary>
 		private void BtnForm_Load(object sender, EventArgs e)
 		{
-			ui_ipdate();
+			ui_update();
 		}
 		#endregion
 
-		#region ui_ipdate
+		#region ui_update
 		/// <summary>
 		/// An empty name marks a separator, so the address box, its caption and help are hidden and
 		/// only the separator note is shown.
 		/// </summary>
-		private void ui_ipdate()
+		private void ui_update()
 		{
 			bool sep = tbName.Text == String.Empty;
 			tbUrl.Visible = !sep;
@@ -114,7 +114,7 @@ namespace clipexplorer
 
 		void tbName_TextChanged(object sender, EventArgs e)
 		{
-			ui_ipdate();
+			ui_update();
 		}
 
 		#region Windows Forms
