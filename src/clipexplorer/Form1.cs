@@ -115,7 +115,7 @@ namespace clipexplorer
         {
             // Hiding is only done when an activate hotkey is set; with Keys.None the window is
             // minimized instead, so it can still be reached from the taskbar.
-            if (utl.HotKey.KEY.Serialize(clipexplorer.Properties.Settings.Default.ActivateHotKey).Key != Keys.None)
+            if (utl.HotKey.KEY.Deserialize(clipexplorer.Properties.Settings.Default.ActivateHotKey).Key != Keys.None)
             {
                 this.Hide();
                 // The balloon tip is shown once; the flag is saved with the other settings when

@@ -28,8 +28,8 @@ namespace clipexplorer
 			// rewritten with the same path.
 			cbAutoRun.Checked = IsStartupItem;
 			string_to_urls(Properties.Settings.Default.urls, false);
-			lbActivate.Text = HotKey.KEY.Serialize(Properties.Settings.Default.ActivateHotKey).ToString();
-			lbNavi.Text = HotKey.KEY.Serialize(Properties.Settings.Default.NavigateClipboardHotKey).ToString();
+			lbActivate.Text = HotKey.KEY.Deserialize(Properties.Settings.Default.ActivateHotKey).ToString();
+			lbNavi.Text = HotKey.KEY.Deserialize(Properties.Settings.Default.NavigateClipboardHotKey).ToString();
 		}
 
 		private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)

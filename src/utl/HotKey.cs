@@ -126,7 +126,7 @@ namespace utl {
             public KEY(string s) {
                 this.serialize = s;
             }
-            public static KEY Serialize(string s) {
+            public static KEY Deserialize(string s) {
                 return new KEY(s);
             }
             public static KEY From_KeyDown(KeyEventArgs e) {
