@@ -81,11 +81,11 @@ namespace clipexplorer
 			{
 				Boolean result = false;
 				Object readKey = rkApp.GetValue(AppName);
-				if (readKey != null && readKey is String)
+				if (readKey is String)
 				{
 					// A Run entry under this product name counts only when it points at this
 					// executable. An entry left by a copy at another path reads as unchecked.
-					if ((readKey as String) == Application.ExecutablePath.ToString())
+					if ((readKey as String) == Application.ExecutablePath)
 						result = true;
 				}
 				return result;
@@ -97,7 +97,7 @@ namespace clipexplorer
 		{
 			if (cbAutoRun.Checked)
 			{
-				rkApp.SetValue(AppName, Application.ExecutablePath.ToString());
+				rkApp.SetValue(AppName, Application.ExecutablePath);
 			}
 			else
 			{

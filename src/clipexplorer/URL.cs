@@ -27,7 +27,6 @@ namespace clipexplorer
 		{
 			String s = "";
 			int n = arChars.Length;
-			int m = sUrl.Length / 6;
 			for (int i=0; i!=n && s.Length == 0; i++) {
 				if (ch == arChars[i]) {
 					s = sUrl.Substring(i*6, 6);
@@ -43,15 +42,14 @@ namespace clipexplorer
 			for (int i=0; i != n; i++) {
 				char k = s[i];
 				// выявить понятные, очень простой алгоритм
-				bool m = Char.IsSurrogate(k);
 				// Code points from 0x410 to 0x451, and 0x401, are looked up only in ruAr. The second
 				// table is tried for the rest, and what it does not list is copied unchanged.
 				if ((k >= 0x410 && k <= 0x451) || k == 0x401){
-					String st = getUrlChar((char)k, ruAr, sRuAlphabet);
+					String st = getUrlChar(k, ruAr, sRuAlphabet);
 					sU += st;
 					continue;
 				} else {
-					String st = getUrlChar((char)k, deUmlAr, sDeUml);
+					String st = getUrlChar(k, deUmlAr, sDeUml);
 					if (st.Length != 0) {
 						sU += st;
 						continue;
@@ -70,9 +68,9 @@ namespace clipexplorer
 		{
 			bool r = false;
 			try {
-				Uri u = new Uri(s);
+				new Uri(s);
 				r = true;
-			} catch (Exception e) {
+			} catch (Exception) {
 			}
 			return r;
 		}

@@ -185,8 +185,6 @@ namespace clipexplorer
 					list.Add(w);
 					_modified = true;
 				} else {
-					int n1 = list[n].N;
-					int n2 = w.N;
 					// NN не менялся
 				}
 			}
@@ -201,7 +199,7 @@ namespace clipexplorer
 					String s = w.Write();
 					wa.write_data(s);
 				}
-				catch (Exception e) {
+				catch (Exception) {
 				}
 			}
 			return wa.ToString();

@@ -83,8 +83,6 @@ namespace clipexplorer
         {
             create_buttons();
 
-            WebBrowser w = wb;
-
             float sz = Properties.Settings.Default.HistoryFontSize;
             if (sz != 0)
             {
@@ -113,8 +111,7 @@ namespace clipexplorer
                 first_split_Enter = false;
                 if (Properties.Settings.Default.SplitterDistance != -1)
                 {
-                    int pos = Properties.Settings.Default.SplitterDistance;
-                    split.SplitterDistance = pos;
+                    split.SplitterDistance = Properties.Settings.Default.SplitterDistance;
                 }
 
                 SaveSplitterDistance = true;
@@ -227,7 +224,6 @@ namespace clipexplorer
             WordsView.Focus();
             tbWord.Focus();
             tbWord.SelectAll();
-            return;
         }
 
         /// <summary>
@@ -298,7 +294,6 @@ namespace clipexplorer
 
         private void tbWord_TextChanged(object sender, EventArgs e)
         {
-             string S = tbWord.Text;
              ui_update();
          }
         private void tbWord_Enter(object sender, EventArgs e)
@@ -699,9 +694,7 @@ namespace clipexplorer
         /// </summary>
         private void wb_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            string s = wb.StatusText;
-
-            wb_Navigate(s);
+            wb_Navigate(wb.StatusText);
 
             e.Cancel = true;
             newWindow = true;
