@@ -112,7 +112,7 @@ namespace SArchive
 		internal void write(String Value, String Default)
 		{
 			// String can't contain Begin_group_sep or end_group_sep.
-			// Else SLArchive don't serialize such text!			
+			// Else SArchive don't serialize such text!			
 			if (Value.Contains(stg.begin_group_sep) ||
 				Value.Contains(stg.end_group_sep) ||
 				Default.Contains(stg.begin_group_sep) ||

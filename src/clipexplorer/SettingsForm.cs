@@ -184,8 +184,8 @@ namespace clipexplorer
 		{
 			if (urls.SelectedIndices.Count == 0) return;
 			int id = urls.SelectedIndices[0];
-			// The top item cannot move further up, and the guard at 177 does the same for the
-			// bottom item.
+			// The top item cannot move further up, and the guard in bnMoveDown_Click does the same
+			// for the bottom item.
 			if (id == 0) return;
 			ListViewItem it = urls.Items[id];
 			urls.Items.RemoveAt(id);
