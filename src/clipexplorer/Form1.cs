@@ -191,11 +191,10 @@ namespace clipexplorer
         /// </summary>
         private void Form1_SizeChanged(object sender, EventArgs e)
         {
-            if (this.WindowState != FormWindowState.Minimized)
-                if (this.WindowState == FormWindowState.Normal)
-                {
-                    this.SaveSize();
-                }
+            if (this.WindowState == FormWindowState.Normal)
+            {
+                this.SaveSize();
+            }
         }
 
         private void SaveSize()
